@@ -1,0 +1,18 @@
+using System.ComponentModel.DataAnnotations;
+using Volo.Abp.Application.Dtos;
+
+namespace Zalvotia.Ics.Hydrology.Clients.Dtos;
+
+public class HydrologyClientDto : EntityDto<Guid>
+{
+    public string Name { get; set; }
+    public string DeviceNo { get; set; }
+}
+
+public class CreateUpdateHydrologyClientDto
+{
+    [Required]
+    public string Name { get; set; }
+    [Required]
+    public string DeviceNo { get; set; }
+}
