@@ -1,8 +1,3 @@
-using Mapster;
-using Microsoft.EntityFrameworkCore;
-using Volo.Abp.Application.Dtos;
-using Zalvotia.Ics.Hydrology.EntityFrameworkCore;
-
 namespace Zalvotia.Ics.Hydrology;
 
 public abstract class HydrologyCrudAppService<TEntity, TEntityDto, TCreateUpdateDto>(HydrologyDbContext dbContext,

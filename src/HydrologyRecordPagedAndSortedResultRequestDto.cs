@@ -1,5 +1,3 @@
-using Volo.Abp.Application.Dtos;
-
 namespace Zalvotia.Ics.Hydrology;
 
 public class HydrologyRecordPagedAndSortedResultRequestDto : PagedAndSortedResultRequestDto

@@ -1,6 +1,3 @@
-using Volo.Abp.Application.Dtos;
-using Volo.Abp.Application.Services;
-
 namespace Zalvotia.Ics.Hydrology;
 
 public interface IHydrologyCrudAppService<TEntityDto, TCreateUpdateDto> : IApplicationService

@@ -1,5 +1,3 @@
-using Volo.Abp.Application.Dtos;
-using Volo.Abp.Application.Services;
 using Zalvotia.Ics.Hydrology.Alerts.Dtos;
 
 namespace Zalvotia.Ics.Hydrology.Alerts;

@@ -1,5 +1,4 @@
 using Zalvotia.Ics.Hydrology.Clients.Dtos;
-using Zalvotia.Ics.Hydrology.EntityFrameworkCore;
 
 namespace Zalvotia.Ics.Hydrology.Clients;
 

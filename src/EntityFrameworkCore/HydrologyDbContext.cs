@@ -1,8 +1,3 @@
-using Microsoft.EntityFrameworkCore;
-using Zalvotia.Ics.Hydrology.Alerts;
-using Zalvotia.Ics.Hydrology.Clients;
-using Zalvotia.Ics.Hydrology.Records;
-
 namespace Zalvotia.Ics.Hydrology.EntityFrameworkCore;
 
 public class HydrologyDbContext(DbContextOptions<HydrologyDbContext> options) : DbContext(options)

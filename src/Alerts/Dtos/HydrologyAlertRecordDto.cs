@@ -1,5 +1,3 @@
-using Volo.Abp.Application.Dtos;
-
 namespace Zalvotia.Ics.Hydrology.Alerts.Dtos;
 
 public class HydrologyAlertRecordDto : EntityDto<Guid>

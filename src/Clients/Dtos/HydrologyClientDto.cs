@@ -1,5 +1,4 @@
 using System.ComponentModel.DataAnnotations;
-using Volo.Abp.Application.Dtos;
 
 namespace Zalvotia.Ics.Hydrology.Clients.Dtos;
 
