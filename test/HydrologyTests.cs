@@ -3,6 +3,8 @@ using System.Net.Http.Json;
 using Microsoft.AspNetCore.Mvc.Testing;
 using Microsoft.Data.Sqlite;
 using Microsoft.Extensions.DependencyInjection;
+using NPOI.SS.UserModel;
+using NPOI.XSSF.UserModel;
 using Volo.Abp.Application.Dtos;
 using Xunit;
 using Zalvotia.Ics.Hydrology.Alerts.Dtos;
@@ -42,9 +44,20 @@ public class HydrologyTests : IDisposable
     }
 
     private static HydrologyRecord Record(Guid clientId, int hour) => new()
-        { ClientId = clientId, RecordTime = Day.AddHours(hour), WaterDistance = hour + 0.375 };
+        { ClientId = clientId, DeviceNo = "D", RecordTime = Day.AddHours(hour), WaterDistance = hour + 0.375, Temperature = 0.25 };
 
-    private static HydrologyAlertRecord Alert(Guid clientId, int hour) => new() { ClientId = clientId, BeginTime = Day.AddHours(hour) };
+    private static HydrologyAlertRecord Alert(Guid clientId, int hour) => new()
+    {
+        ClientId = clientId, BeginTime = Day.AddHours(hour), EndTime = Day.AddHours(hour).AddSeconds(90),
+        IsClosed = hour == 1, CloseTime = Day, CloseContent = "ok"
+    };
+
+    private async Task<IEnumerable<string>> ExportAsync(string url)
+    {
+        var sheet = new XSSFWorkbook(await _client.GetStreamAsync("/ics/hydrology/records/export/" + url)).GetSheetAt(0);
+        return Enumerable.Range(2, sheet.LastRowNum - 1)
+            .Select(i => string.Join("|", sheet.GetRow(i).Cells.Select(c => (c.CellType == CellType.Numeric ? "#" : "") + c)));
+    }
 
     private Task<T> Get<T>(string url) => _client.GetFromJsonAsync<T>(url);
 
@@ -100,5 +113,22 @@ public class HydrologyTests : IDisposable
         var closed = await Read<HydrologyAlertRecordDto>(_client.PutAsync(close + "true&closeContent=checked", null));
         Assert.True(closed.IsClosed && closed.CloseContent == "checked" && closed.CloseTime != null);
         Assert.Null((await Read<HydrologyAlertRecordDto>(_client.PutAsync(close + "false", null))).CloseTime);
+    }
+
+    [Fact]
+    public async Task Exports_records()
+    {
+        Seed(Record);
+        Assert.Equal(["2026-12-01 01:00:00|D|A|#1.4|#0.2", "2026-12-01 03:00:00|D|A|#3.4|#0.2"],
+            await ExportAsync($"record-excel?ClientId={A}&EndTime=2026-12-02"));
+    }
+
+    [Fact]
+    public async Task Exports_alert_records()
+    {
+        Seed(Alert);
+        var rows = await ExportAsync($"alert-record-excel?ClientId={A}&EndTime=2026-12-02&culture=zh-Hans");
+        Assert.Equal(["2026-12-01 01:00:00|#1.5||A|#0|#0|#0|#0|#0|已关闭|2026-12-01|ok",
+            "2026-12-01 03:00:00|#1.5||A|#0|#0|#0|#0|#0|未关闭||"], rows);
     }
 }

@@ -44,9 +44,8 @@ public class ExportExcelController : HydrologyController
                 case 2:
                     return item.ClientName;
                 case 3:
-                    // Truncates toward zero to one decimal after rounding to int, e.g. 12.36
-                    // becomes 123 then 12.3; Convert.ToInt32 rounds half to even, so 12.35 gives
-                    // 12.4.
+                    // Rounds to one decimal: Convert.ToInt32 rounds to the nearest int, half to
+                    // even, e.g. 12.36 becomes 124 then 12.4, and 12.35 gives 12.4.
                     return Convert.ToInt32(item.WaterDistance * 10) / 10.0;
                 case 4:
                     return Convert.ToInt32(item.Temperature * 10) / 10.0;
