@@ -9,9 +9,11 @@ namespace Volo.Abp.AspNetCore.Mvc;
 
 public abstract class AbpController : Controller
 {
+    private AbpStringLocalizer _localizer;
+
     protected Type LocalizationResource { get; set; }
 
-    protected AbpStringLocalizer L => new(HttpContext.RequestServices
+    protected AbpStringLocalizer L => _localizer ??= new(HttpContext.RequestServices
         .GetRequiredService<IOptions<AbpLocalizationOptions>>().Value.Resources[LocalizationResource]
         .Prepend(LocalizationResource)
         .Select(HttpContext.RequestServices.GetRequiredService<IStringLocalizerFactory>().Create).ToArray());
