@@ -14,12 +14,12 @@ namespace Zalvotia.Ics.Hydrology.Records;
 public class ExportExcelController : HydrologyController
 {
     private readonly IHydrologyRecordAppService _recordAppService;
-    private readonly IHydrologyAlertRecordAppService _recordAlertAppService;
+    private readonly IHydrologyAlertRecordAppService _alertRecordAppService;
 
-    public ExportExcelController(IHydrologyRecordAppService recordAppService, IHydrologyAlertRecordAppService recordAlertAppService)
+    public ExportExcelController(IHydrologyRecordAppService recordAppService, IHydrologyAlertRecordAppService alertRecordAppService)
     {
         _recordAppService = recordAppService;
-        _recordAlertAppService = recordAlertAppService;
+        _alertRecordAppService = alertRecordAppService;
     }
 
     [HttpGet]
@@ -61,7 +61,7 @@ public class ExportExcelController : HydrologyController
     [Route("alert-record-excel")]
     public async Task<IActionResult> GetAlertRecordExcelAsync(HydrologyAlertRecordRequestDto input)
     {
-        var list = await _recordAlertAppService.GetReportListAsync(input);
+        var list = await _alertRecordAppService.GetReportListAsync(input);
         string templatePath = "\\Hydrology\\Records\\AlertRecord.xlsx";
         // Thirteen columns starting at row 2; each case below must match the template column of
         // the same index.
